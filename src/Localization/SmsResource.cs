@@ -1,0 +1,5 @@
+namespace EvreVex.Vcp.Sms.Localization;
+
+public class SmsResource
+{
+}
