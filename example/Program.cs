@@ -36,7 +36,7 @@ foreach (var name in new[] { "Main", "User" })
     foreach (var contributor in provider.GetRequiredService<IOptions<VcpNavigationOptions>>().Value.MenuContributors)
         await contributor.ConfigureMenuAsync(new MenuConfigurationContext(menu));
     foreach (var item in menu.Items)
-        Console.WriteLine($"{name}: {item.DisplayName} {item.Url} {item.icon}");
+        Console.WriteLine($"{name}: {item.DisplayName} {item.Url} {item.Icon}");
 }
 
 var route = args.FirstOrDefault() ?? "/Sms";

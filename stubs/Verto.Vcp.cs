@@ -72,7 +72,16 @@ namespace Verto.Vcp.UI.Navigation
         public void AddItem(ApplicationMenuItem item) => Items.Add(item);
     }
 
-    public record ApplicationMenuItem(string Name, string DisplayName, string Url, string icon = null);
+    public class ApplicationMenuItem(string name, string displayName, string url, string icon = null)
+    {
+        public string Name { get; } = name;
+
+        public string DisplayName { get; } = displayName;
+
+        public string Url { get; } = url;
+
+        public string Icon { get; } = icon;
+    }
 
     public class VcpNavigationOptions
     {
