@@ -17,7 +17,7 @@ public class Index : ComponentBase
         builder.AddMarkupContent(0, "<h1>Sms</h1>\r\n");
         builder.OpenElement(1, "p");
         // A missing key shows the key name itself instead of failing.
-        builder.AddContent(2, (string)L["SamplePageMessage"]);
+        builder.AddContent(2, L["SamplePageMessage"]);
         builder.CloseElement();
     }
 }
