@@ -1,10 +1,11 @@
 using System.Threading.Tasks;
+using Verto.Vcp.UI.Navigation;
 
 namespace EvreVex.Vcp.Sms.Blazor.Menus;
 
-public class SmsMenuContributor : Verto.Vcp.UI.Navigation.IMenuContributor
+public class SmsMenuContributor : IMenuContributor
 {
-    public async Task ConfigureMenuAsync(Verto.Vcp.UI.Navigation.MenuConfigurationContext context)
+    public async Task ConfigureMenuAsync(MenuConfigurationContext context)
     {
         // Only the menu named "Main" gets the item; every other menu is left unchanged.
         if (context.Menu.Name == "Main")
@@ -13,10 +14,10 @@ public class SmsMenuContributor : Verto.Vcp.UI.Navigation.IMenuContributor
         }
     }
 
-    private Task ConfigureMainMenuAsync(Verto.Vcp.UI.Navigation.MenuConfigurationContext context)
+    private Task ConfigureMainMenuAsync(MenuConfigurationContext context)
     {
         //Add main menu items.
-        context.Menu.AddItem(new Verto.Vcp.UI.Navigation.ApplicationMenuItem("Sms", "Sms", "/Sms", icon: "fa fa-globe"));
+        context.Menu.AddItem(new ApplicationMenuItem("Sms", "Sms", "/Sms", icon: "fa fa-globe"));
 
         return Task.CompletedTask;
     }
