@@ -17,7 +17,7 @@ public class SmsMenuContributor : IMenuContributor
     private Task ConfigureMainMenuAsync(MenuConfigurationContext context)
     {
         //Add main menu items.
-        context.Menu.AddItem(new ApplicationMenuItem("Sms", "Sms", "/Sms", icon: "fa fa-globe"));
+        context.Menu.AddItem(new ApplicationMenuItem(SmsMenus.Prefix, "Sms", "/Sms", icon: "fa fa-globe"));
 
         return Task.CompletedTask;
     }

@@ -3,7 +3,7 @@ namespace EvreVex.Vcp.Sms.Blazor.Menus;
 public class SmsMenus
 {
     /// <summary>
-    /// Unused by the contributor, which writes "Sms" directly.
+    /// The name of the module's item on the main menu.
     /// </summary>
     public const string Prefix = "Sms";
 }
